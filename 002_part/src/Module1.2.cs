@@ -2,6 +2,7 @@ using Microsoft.VisualC;
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using NativeObject = NativeControlHandle;
 
 /// <summary>
 /// Holds 48 text slots, and every accessor clamps the index instead of throwing.

@@ -102,4 +102,59 @@ public partial class ControlHandleBinder
 			this.nativePointer = null;
 		}
 	}
+
+	private unsafe void OnControlHandleCreated(object ft, EventArgs fu)
+	{
+		NativeControlHandle* ptr = this.nativePointer;
+		if (ptr != null)
+		{
+			Module1.a(ptr, 101);
+		}
+	}
+
+	private unsafe void OnControlHandleDestroyed(object ft, EventArgs fu)
+	{
+		NativeControlHandle* ptr = this.nativePointer;
+		if (ptr != null)
+		{
+			Module1.a(ptr, 102);
+		}
+	}
+}
+
+/// <summary>
+/// The native object that receives a control's handle notifications: 101 created, 102 destroyed.
+/// </summary>
+public struct NativeControlHandle
+{
+	public int code;
+}
+
+/// <summary>
+/// Holds the module's native functions.
+/// </summary>
+internal static class Module1
+{
+	/// <summary>
+	/// Refuses an argument: it does not return.
+	/// </summary>
+	internal static void o()
+	{
+		throw new ArgumentException("The argument is not accepted here.");
+	}
+
+	internal unsafe static void a(NativeControlHandle* ft, int fu)
+	{
+		ft->code = fu;
+	}
+
+	internal unsafe static void a(NativeValue* ft, NativeValue* fu)
+	{
+		*(int*)ft = *(int*)fu;
+	}
+
+	internal unsafe static void b(NativeValue* ft)
+	{
+		*(int*)ft = 0;
+	}
 }
