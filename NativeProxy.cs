@@ -1,0 +1,51 @@
+using Microsoft.VisualC;
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using NativeObject = NativeControlHandle;
+
+[StructLayout(LayoutKind.Sequential, Size = 212)]
+[MiscellaneousBits(64)]
+[DebugInfoInPDB]
+[NativeCppClass]
+internal struct NativeProxy
+{
+	public class NativeEventSink
+	{
+		private unsafe NativeProxy* target;
+
+		public unsafe NativeEventSink(NativeProxy* ft)
+		{
+			this.target = ft;
+		}
+
+		/// <summary>
+		/// After Detach, either notification throws instead of calling into native code.
+		/// </summary>
+		public unsafe void Detach()
+		{
+			this.target = null;
+		}
+
+		public unsafe void NotifyDestroyed(object ft, EventArgs fu)
+		{
+			NativeProxy* ptr = this.target;
+			if (ptr == null)
+			{
+				throw new ArgumentNullException("Delegate call failed: Native sink was not attached or has already detached from the managed proxy (m_p_native_target == NULL). Hint: see if native sink was destructed or not constructed properly");
+			}
+			// Code 102 reports destruction and 101 reports creation to the native side.
+			Module1.a((NativeObject*)ptr, 102);
+		}
+
+		public unsafe void NotifyCreated(object ft, EventArgs fu)
+		{
+			NativeProxy* ptr = this.target;
+			if (ptr == null)
+			{
+				throw new ArgumentNullException("Delegate call failed: Native sink was not attached or has already detached from the managed proxy (m_p_native_target == NULL). Hint: see if native sink was destructed or not constructed properly");
+			}
+			Module1.a((NativeObject*)ptr, 101);
+		}
+	}
+}
