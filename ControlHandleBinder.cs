@@ -16,16 +16,16 @@ public partial class ControlHandleBinder
 		set
 		{
 			// A control can be bound only once; both a null value and a second assignment go to
-			// Module1.o before the assignment runs.
+			// Module1.RefuseArgument before the assignment runs.
 			checked
 			{
 				if (null == value)
 				{
-					Module1.o();
+					Module1.RefuseArgument();
 				}
 				if (null != this.control)
 				{
-					Module1.o();
+					Module1.RefuseArgument();
 				}
 				this.control = value;
 				// Subscribing here ties the binder's lifetime to the control's handle events.
@@ -40,54 +40,54 @@ public partial class ControlHandleBinder
 		this.nativePointer = null;
 	}
 
-	public unsafe void AttachNativeHandle(NativeControlHandle* ft)
+	public unsafe void AttachNativeHandle(NativeControlHandle* handle)
 	{
 		checked
 		{
-			if (null == ft)
+			if (null == handle)
 			{
-				Module1.o();
+				Module1.RefuseArgument();
 			}
 			NativeControlHandle* ptr = this.nativePointer;
 			// Attaching the same pointer again is allowed; a different pointer while one is held
-			// goes to Module1.o.
-			if (ptr != null && ptr != ft)
+			// goes to Module1.RefuseArgument.
+			if (ptr != null && ptr != handle)
 			{
-				Module1.o();
+				Module1.RefuseArgument();
 			}
-			this.nativePointer = ft;
+			this.nativePointer = handle;
 		}
 	}
 
-	public unsafe void DetachNativeHandle(NativeControlHandle* ft)
+	public unsafe void DetachNativeHandle(NativeControlHandle* handle)
 	{
 		checked
 		{
 			NativeControlHandle* ptr = this.nativePointer;
-			if (ptr != null && ptr != ft)
+			if (ptr != null && ptr != handle)
 			{
-				Module1.o();
+				Module1.RefuseArgument();
 			}
-			// Cleared even when the pointer does not match, once Module1.o returns.
+			// Reached only when the pointer matches or none is held, as Module1.RefuseArgument throws.
 			this.nativePointer = null;
 		}
 	}
 
-	private unsafe void OnControlHandleCreated(object ft, EventArgs fu)
+	private unsafe void OnControlHandleCreated(object sender, EventArgs e)
 	{
 		NativeControlHandle* ptr = this.nativePointer;
 		if (ptr != null)
 		{
-			Module1.a(ptr, 101);
+			Module1.Notify(ptr, 101);
 		}
 	}
 
-	private unsafe void OnControlHandleDestroyed(object ft, EventArgs fu)
+	private unsafe void OnControlHandleDestroyed(object sender, EventArgs e)
 	{
 		NativeControlHandle* ptr = this.nativePointer;
 		if (ptr != null)
 		{
-			Module1.a(ptr, 102);
+			Module1.Notify(ptr, 102);
 		}
 	}
 }

@@ -8,23 +8,23 @@ internal static class Module1
 	/// <summary>
 	/// Refuses an argument: it does not return.
 	/// </summary>
-	internal static void o()
+	internal static void RefuseArgument()
 	{
 		throw new ArgumentException("The argument is not accepted here.");
 	}
 
-	internal unsafe static void a(NativeControlHandle* ft, int fu)
+	internal unsafe static void Notify(NativeControlHandle* handle, int code)
 	{
-		ft->code = fu;
+		handle->code = code;
 	}
 
-	internal unsafe static void a(NativeValue* ft, NativeValue* fu)
+	internal unsafe static void Copy(NativeValue* target, NativeValue* source)
 	{
-		*(int*)ft = *(int*)fu;
+		*(int*)target = *(int*)source;
 	}
 
-	internal unsafe static void b(NativeValue* ft)
+	internal unsafe static void Release(NativeValue* target)
 	{
-		*(int*)ft = 0;
+		*(int*)target = 0;
 	}
 }

@@ -14,9 +14,9 @@ internal struct NativeProxy
 	{
 		private unsafe NativeProxy* target;
 
-		public unsafe NativeEventSink(NativeProxy* ft)
+		public unsafe NativeEventSink(NativeProxy* target)
 		{
-			this.target = ft;
+			this.target = target;
 		}
 
 		/// <summary>
@@ -27,7 +27,7 @@ internal struct NativeProxy
 			this.target = null;
 		}
 
-		public unsafe void NotifyDestroyed(object ft, EventArgs fu)
+		public unsafe void NotifyDestroyed(object sender, EventArgs e)
 		{
 			NativeProxy* ptr = this.target;
 			if (ptr == null)
@@ -35,17 +35,17 @@ internal struct NativeProxy
 				throw new ArgumentNullException("Delegate call failed: Native sink was not attached or has already detached from the managed proxy (m_p_native_target == NULL). Hint: see if native sink was destructed or not constructed properly");
 			}
 			// Code 102 reports destruction and 101 reports creation to the native side.
-			Module1.a((NativeObject*)ptr, 102);
+			Module1.Notify((NativeObject*)ptr, 102);
 		}
 
-		public unsafe void NotifyCreated(object ft, EventArgs fu)
+		public unsafe void NotifyCreated(object sender, EventArgs e)
 		{
 			NativeProxy* ptr = this.target;
 			if (ptr == null)
 			{
 				throw new ArgumentNullException("Delegate call failed: Native sink was not attached or has already detached from the managed proxy (m_p_native_target == NULL). Hint: see if native sink was destructed or not constructed properly");
 			}
-			Module1.a((NativeObject*)ptr, 101);
+			Module1.Notify((NativeObject*)ptr, 101);
 		}
 	}
 }

@@ -9,14 +9,14 @@ using System.Runtime.InteropServices;
 internal struct NativeValue
 {
 	[SpecialName]
-	public unsafe static void CopyFrom(NativeValue* ft, NativeValue* fu)
+	public unsafe static void CopyFrom(NativeValue* target, NativeValue* source)
 	{
-		Module1.a(ft, fu);
+		Module1.Copy(target, source);
 	}
 
 	[SpecialName]
-	public unsafe static void Release(NativeValue* ft)
+	public unsafe static void Release(NativeValue* target)
 	{
-		Module1.b(ft);
+		Module1.Release(target);
 	}
 }

@@ -9,7 +9,7 @@ internal class SlotStore
 	private string[] slots;
 
 	[IndexerName("Item")]
-	public string this[int ft]
+	public string this[int index]
 	{
 		get
 		{
@@ -17,102 +17,102 @@ internal class SlotStore
 			{
 				// Out-of-range indexes land on the nearest end: -5 reads slot 0, and 60 reads slot
 				// 47.
-				if (ft < 0)
+				if (index < 0)
 				{
-					ft = 0;
+					index = 0;
 				}
 				else
 				{
-					int num = this.slots.Length;
-					if (ft >= num)
+					int length = this.slots.Length;
+					if (index >= length)
 					{
-						ft = num - 1;
+						index = length - 1;
 					}
 				}
-				return this.slots[ft];
+				return this.slots[index];
 			}
 		}
 		set
 		{
 			checked
 			{
-				if (ft < 0)
+				if (index < 0)
 				{
-					ft = 0;
+					index = 0;
 				}
 				else
 				{
-					int num = this.slots.Length;
-					if (ft >= num)
+					int length = this.slots.Length;
+					if (index >= length)
 					{
-						ft = num - 1;
+						index = length - 1;
 					}
 				}
-				this.slots[ft] = value;
+				this.slots[index] = value;
 			}
 		}
 	}
 
-	public short GetInt16(int ft)
+	public short GetInt16(int index)
 	{
 		checked
 		{
-			if (ft < 0)
+			if (index < 0)
 			{
-				ft = 0;
+				index = 0;
 			}
 			else
 			{
-				int num = this.slots.Length;
-				if (ft >= num)
+				int length = this.slots.Length;
+				if (index >= length)
 				{
-					ft = num - 1;
+					index = length - 1;
 				}
 			}
 			// A null slot converts to 0, while non-numeric text throws FormatException and a value
 			// above 32767 throws OverflowException.
-			return Convert.ToInt16(this.slots[ft]);
+			return Convert.ToInt16(this.slots[index]);
 		}
 	}
 
-	public decimal GetDecimal(int ft)
+	public decimal GetDecimal(int index)
 	{
 		checked
 		{
-			if (ft < 0)
+			if (index < 0)
 			{
-				ft = 0;
+				index = 0;
 			}
 			else
 			{
-				int num = this.slots.Length;
-				if (ft >= num)
+				int length = this.slots.Length;
+				if (index >= length)
 				{
-					ft = num - 1;
+					index = length - 1;
 				}
 			}
 			// Parsing follows the current culture, so "1,5" reads differently under each locale.
-			return Convert.ToDecimal(this.slots[ft]);
+			return Convert.ToDecimal(this.slots[index]);
 		}
 	}
 
-	public double GetDouble(int ft)
+	public double GetDouble(int index)
 	{
 		checked
 		{
-			if (ft < 0)
+			if (index < 0)
 			{
-				ft = 0;
+				index = 0;
 			}
 			else
 			{
-				int num = this.slots.Length;
-				if (ft >= num)
+				int length = this.slots.Length;
+				if (index >= length)
 				{
-					ft = num - 1;
+					index = length - 1;
 				}
 			}
-			return Convert.ToDouble(this.slots[ft]);
+			return Convert.ToDouble(this.slots[index]);
 		}
 	}
 

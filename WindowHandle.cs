@@ -18,8 +18,8 @@ public class WindowHandle : IWin32Window
 		}
 	}
 
-	public unsafe WindowHandle(NativeWindow* ft)
+	public unsafe WindowHandle(NativeWindow* window)
 	{
-		this.window = ft;
+		this.window = window;
 	}
 }
