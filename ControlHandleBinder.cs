@@ -48,10 +48,9 @@ public partial class ControlHandleBinder
 			{
 				Module1.RefuseArgument();
 			}
-			NativeControlHandle* ptr = this.nativePointer;
 			// Attaching the same pointer again is allowed; a different pointer while one is held
 			// goes to Module1.RefuseArgument.
-			if (ptr != null && ptr != handle)
+			if (this.nativePointer != null && this.nativePointer != handle)
 			{
 				Module1.RefuseArgument();
 			}
@@ -63,8 +62,7 @@ public partial class ControlHandleBinder
 	{
 		checked
 		{
-			NativeControlHandle* ptr = this.nativePointer;
-			if (ptr != null && ptr != handle)
+			if (this.nativePointer != null && this.nativePointer != handle)
 			{
 				Module1.RefuseArgument();
 			}
@@ -75,19 +73,17 @@ public partial class ControlHandleBinder
 
 	private unsafe void OnControlHandleCreated(object sender, EventArgs e)
 	{
-		NativeControlHandle* ptr = this.nativePointer;
-		if (ptr != null)
+		if (this.nativePointer != null)
 		{
-			Module1.Notify(ptr, 101);
+			Module1.Notify(this.nativePointer, 101);
 		}
 	}
 
 	private unsafe void OnControlHandleDestroyed(object sender, EventArgs e)
 	{
-		NativeControlHandle* ptr = this.nativePointer;
-		if (ptr != null)
+		if (this.nativePointer != null)
 		{
-			Module1.Notify(ptr, 102);
+			Module1.Notify(this.nativePointer, 102);
 		}
 	}
 }

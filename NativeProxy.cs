@@ -2,7 +2,6 @@ using Microsoft.VisualC;
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using NativeObject = NativeControlHandle;
 
 [StructLayout(LayoutKind.Sequential, Size = 212)]
 [MiscellaneousBits(64)]
@@ -29,23 +28,21 @@ internal struct NativeProxy
 
 		public unsafe void NotifyDestroyed(object sender, EventArgs e)
 		{
-			NativeProxy* ptr = this.target;
-			if (ptr == null)
+			if (this.target == null)
 			{
 				throw new ArgumentNullException("Delegate call failed: Native sink was not attached or has already detached from the managed proxy (m_p_native_target == NULL). Hint: see if native sink was destructed or not constructed properly");
 			}
 			// Code 102 reports destruction and 101 reports creation to the native side.
-			Module1.Notify((NativeObject*)ptr, 102);
+			Module1.Notify((NativeControlHandle*)this.target, 102);
 		}
 
 		public unsafe void NotifyCreated(object sender, EventArgs e)
 		{
-			NativeProxy* ptr = this.target;
-			if (ptr == null)
+			if (this.target == null)
 			{
 				throw new ArgumentNullException("Delegate call failed: Native sink was not attached or has already detached from the managed proxy (m_p_native_target == NULL). Hint: see if native sink was destructed or not constructed properly");
 			}
-			Module1.Notify((NativeObject*)ptr, 101);
+			Module1.Notify((NativeControlHandle*)this.target, 101);
 		}
 	}
 }

@@ -14,7 +14,7 @@ public class WindowHandle : IWin32Window
 		get
 		{
 			// The stored pointer itself is returned as the handle, with no lookup.
-			return (IntPtr)(void*)this.window;
+			return (IntPtr)this.window;
 		}
 	}
 
